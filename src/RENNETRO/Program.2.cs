@@ -38,7 +38,7 @@ namespace RENNETRO
                     {
                         StartInfo =
                         {
-                            FileName = "powershell.exe ",
+                            FileName = "powershell.exe",
                             Arguments = MyScript,
                     }
                     };
