@@ -1,6 +1,7 @@
 // Stand-in for the update server and the installed-state store of the Windows Update Agent: a
 // text file whose path the environment variable WUAPI_CATALOG gives. One update a line:
-// title|type (Software or Driver)|size in bytes|installed (0 or 1)|reboot required (0 or 1).
+// title|type (Software or Driver)|size in bytes|installed (0 or 1)|reboot required (0 or 1). A line
+// that starts with # is a comment.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -46,7 +47,7 @@ namespace WUApiLib
             List<CatalogUpdate> updates = new List<CatalogUpdate>();
             for (int line = 0; line < lines.Length; line++)
             {
-                if (lines[line].Trim().Length > 0)
+                if (lines[line].Trim().Length > 0 && !lines[line].StartsWith("#"))
                 {
                     updates.Add(new CatalogUpdate(line, lines[line].Split('|')));
                 }
