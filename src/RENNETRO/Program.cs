@@ -105,36 +105,50 @@ namespace RENNETRO
             // straight across without parsing args[1] or args[3].
             if (Anzahl_argumente != Anzahl_default_argumente)
             {
-                Anzahl_Teilstrings_Type_update = int.Parse(args[1]);
-                // Only a single part is accepted for the update type. Any other count returns 27
-                // without showing the error window.
-                if (Anzahl_Teilstrings_Type_update != 1)
+                try
                 {
-                    retcode = 27;
-                }
-                else
-                {
-                    Anzahl_Teilstrings_Update_Name = int.Parse(args[3]);
-                    if (Anzahl_Teilstrings_Type_update + Anzahl_Teilstrings_Update_Name + 4 != Anzahl_argumente)
+                    Anzahl_Teilstrings_Type_update = int.Parse(args[1]);
+                    // Only a single part is accepted for the update type. Any other count returns 27
+                    // without showing the error window.
+                    if (Anzahl_Teilstrings_Type_update != 1)
                     {
-                        retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(4).", 1);
+                        retcode = 27;
                     }
                     else
                     {
-                        Aggregate[0] = args[0];
-                        Aggregate[1] = Anzahl_Teilstrings_Type_update.ToString();
-                        Aggregate[2] = args[2];
-                        Aggregate[3] = Anzahl_Teilstrings_Update_Name.ToString();
-                        retcode = Mache_String_aus_Teilstrings(Anzahl_argumente, Anzahl_Teilstrings_Update_Name, 4, args, teilstring);
-                        if (retcode == 0)
+                        Anzahl_Teilstrings_Update_Name = int.Parse(args[3]);
+                        if (Anzahl_Teilstrings_Type_update + Anzahl_Teilstrings_Update_Name + 4 != Anzahl_argumente)
                         {
-                            Aggregate[4] = teilstring[0];
+                            retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(4).", 1);
                         }
-                        // T + N + 3 is the index just past the name parts, for example 1 + 3 + 3 =
-                        // 7.
-                        int pos_Dummy_Argument = Anzahl_Teilstrings_Type_update + Anzahl_Teilstrings_Update_Name + 3;
-                        Aggregate[5] = args[pos_Dummy_Argument];
+                        else
+                        {
+                            Aggregate[0] = args[0];
+                            Aggregate[1] = Anzahl_Teilstrings_Type_update.ToString();
+                            Aggregate[2] = args[2];
+                            Aggregate[3] = Anzahl_Teilstrings_Update_Name.ToString();
+                            retcode = Mache_String_aus_Teilstrings(Anzahl_argumente, Anzahl_Teilstrings_Update_Name, 4, args, teilstring);
+                            if (retcode == 0)
+                            {
+                                Aggregate[4] = teilstring[0];
+                            }
+                            // T + N + 3 is the index just past the name parts, for example 1 + 3 + 3 =
+                            // 7.
+                            int pos_Dummy_Argument = Anzahl_Teilstrings_Type_update + Anzahl_Teilstrings_Update_Name + 3;
+                            Aggregate[5] = args[pos_Dummy_Argument];
+                        }
                     }
+                }
+                catch (FormatException)
+                {
+                    Console.WriteLine("Unable to parse a part count");
+                    return (39);
+                }
+                catch (IndexOutOfRangeException)
+                {
+                    // A part count that points past the last argument means that the argument
+                    // count is wrong.
+                    retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(4).", 1);
                 }
             }
             else
@@ -190,53 +204,67 @@ namespace RENNETRO
             // all.
             if (Anzahl_argumente != Anzahl_default_argumente)
             {
-                Anzahl_Teilstrings_Ziel_Pfad = int.Parse(args[1]);
-                int pos_Anzahl_von_Pfad = Anzahl_Teilstrings_Ziel_Pfad + 2;
-                Anzahl_Teilstrings_von_Pfad = int.Parse(args[pos_Anzahl_von_Pfad]);
-                int pos_von_Pfad = pos_Anzahl_von_Pfad + 1;
-                int pos_Dateiname = Anzahl_Teilstrings_Ziel_Pfad + Anzahl_Teilstrings_von_Pfad + 3;
-                int pos_Anzahl_Key_name = Anzahl_Teilstrings_Ziel_Pfad + Anzahl_Teilstrings_von_Pfad + 4;
-                Anzahl_Teilstrings_Registry_Key_name = int.Parse(args[pos_Anzahl_Key_name]);
-                int pos_Hauptordner = Anzahl_Teilstrings_Ziel_Pfad + Anzahl_Teilstrings_von_Pfad + Anzahl_Teilstrings_Registry_Key_name + 5;
-                int pos_Anzahl_subordner = Anzahl_Teilstrings_Ziel_Pfad + Anzahl_Teilstrings_von_Pfad + Anzahl_Teilstrings_Registry_Key_name + 6;
-                Anzahl_Teilstrings_subordner = int.Parse(args[pos_Anzahl_subordner]);
-                int pos_subordner = Anzahl_Teilstrings_Ziel_Pfad + Anzahl_Teilstrings_von_Pfad + Anzahl_Teilstrings_Registry_Key_name + 7;
+                try
+                {
+                    Anzahl_Teilstrings_Ziel_Pfad = int.Parse(args[1]);
+                    int pos_Anzahl_von_Pfad = Anzahl_Teilstrings_Ziel_Pfad + 2;
+                    Anzahl_Teilstrings_von_Pfad = int.Parse(args[pos_Anzahl_von_Pfad]);
+                    int pos_von_Pfad = pos_Anzahl_von_Pfad + 1;
+                    int pos_Dateiname = Anzahl_Teilstrings_Ziel_Pfad + Anzahl_Teilstrings_von_Pfad + 3;
+                    int pos_Anzahl_Key_name = Anzahl_Teilstrings_Ziel_Pfad + Anzahl_Teilstrings_von_Pfad + 4;
+                    Anzahl_Teilstrings_Registry_Key_name = int.Parse(args[pos_Anzahl_Key_name]);
+                    int pos_Hauptordner = Anzahl_Teilstrings_Ziel_Pfad + Anzahl_Teilstrings_von_Pfad + Anzahl_Teilstrings_Registry_Key_name + 5;
+                    int pos_Anzahl_subordner = Anzahl_Teilstrings_Ziel_Pfad + Anzahl_Teilstrings_von_Pfad + Anzahl_Teilstrings_Registry_Key_name + 6;
+                    Anzahl_Teilstrings_subordner = int.Parse(args[pos_Anzahl_subordner]);
+                    int pos_subordner = Anzahl_Teilstrings_Ziel_Pfad + Anzahl_Teilstrings_von_Pfad + Anzahl_Teilstrings_Registry_Key_name + 7;
 
-                // The argument count must match the sum of the counts exactly. Otherwise a part
-                // would be shifted into the next field.
-                if (Anzahl_Teilstrings_Ziel_Pfad + Anzahl_Teilstrings_von_Pfad + Anzahl_Teilstrings_Registry_Key_name + Anzahl_Teilstrings_subordner + 7 != Anzahl_argumente)
-                {
-                    retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(3).", 1);
-                }
-                else
-                {
-                    Aggregate[0] = args[0];
-                    Aggregate[1] = args[1];
-                    retcode = Mache_String_aus_Teilstrings(Anzahl_argumente, Anzahl_Teilstrings_Ziel_Pfad, 2, args, teilstring);
-                    if (retcode == 0)
+                    // The argument count must match the sum of the counts exactly. Otherwise a part
+                    // would be shifted into the next field.
+                    if (Anzahl_Teilstrings_Ziel_Pfad + Anzahl_Teilstrings_von_Pfad + Anzahl_Teilstrings_Registry_Key_name + Anzahl_Teilstrings_subordner + 7 != Anzahl_argumente)
                     {
-                        Aggregate[2] = teilstring[0];
-                        Aggregate[3] = Anzahl_Teilstrings_von_Pfad.ToString();
-                        retcode = Mache_String_aus_Teilstrings(Anzahl_argumente, Anzahl_Teilstrings_von_Pfad, pos_von_Pfad, args, teilstring);
+                        retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(3).", 1);
+                    }
+                    else
+                    {
+                        Aggregate[0] = args[0];
+                        Aggregate[1] = args[1];
+                        retcode = Mache_String_aus_Teilstrings(Anzahl_argumente, Anzahl_Teilstrings_Ziel_Pfad, 2, args, teilstring);
                         if (retcode == 0)
                         {
-                            Aggregate[4] = teilstring[0];
-                            Aggregate[5] = args[pos_Dateiname];
-                            Aggregate[6] = Anzahl_Teilstrings_Registry_Key_name.ToString();
-                            retcode = Mache_String_aus_Teilstrings(Anzahl_argumente, Anzahl_Teilstrings_Registry_Key_name, pos_Anzahl_Key_name + 1, args, teilstring);
+                            Aggregate[2] = teilstring[0];
+                            Aggregate[3] = Anzahl_Teilstrings_von_Pfad.ToString();
+                            retcode = Mache_String_aus_Teilstrings(Anzahl_argumente, Anzahl_Teilstrings_von_Pfad, pos_von_Pfad, args, teilstring);
                             if (retcode == 0)
                             {
-                                Aggregate[7] = teilstring[0];
-                                Aggregate[8] = args[pos_Hauptordner];
-                                Aggregate[9] = Anzahl_Teilstrings_subordner.ToString();
-                                retcode = Mache_String_aus_Teilstrings(Anzahl_argumente, Anzahl_Teilstrings_subordner, pos_subordner, args, teilstring);
+                                Aggregate[4] = teilstring[0];
+                                Aggregate[5] = args[pos_Dateiname];
+                                Aggregate[6] = Anzahl_Teilstrings_Registry_Key_name.ToString();
+                                retcode = Mache_String_aus_Teilstrings(Anzahl_argumente, Anzahl_Teilstrings_Registry_Key_name, pos_Anzahl_Key_name + 1, args, teilstring);
                                 if (retcode == 0)
                                 {
-                                    Aggregate[10] = teilstring[0];
+                                    Aggregate[7] = teilstring[0];
+                                    Aggregate[8] = args[pos_Hauptordner];
+                                    Aggregate[9] = Anzahl_Teilstrings_subordner.ToString();
+                                    retcode = Mache_String_aus_Teilstrings(Anzahl_argumente, Anzahl_Teilstrings_subordner, pos_subordner, args, teilstring);
+                                    if (retcode == 0)
+                                    {
+                                        Aggregate[10] = teilstring[0];
+                                    }
                                 }
                             }
                         }
                     }
+                }
+                catch (FormatException)
+                {
+                    Console.WriteLine("Unable to parse a part count");
+                    return (39);
+                }
+                catch (IndexOutOfRangeException)
+                {
+                    // A part count that points past the last argument means that the argument
+                    // count is wrong.
+                    retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(3).", 1);
                 }
             }
             else
@@ -368,6 +396,10 @@ namespace RENNETRO
                     Console.WriteLine("Unable to parse '" + args[1] + "'");
                     return (39);
                 }
+                catch (IndexOutOfRangeException)
+                {
+                    retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(1).", 1);
+                }
             }
             else
             {
@@ -473,6 +505,10 @@ namespace RENNETRO
                 {
                     Console.WriteLine("Unable to parse '" + args[1] + "'");
                     return (39);
+                }
+                catch (IndexOutOfRangeException)
+                {
+                    retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(2).", 1);
                 }
             }
             else
