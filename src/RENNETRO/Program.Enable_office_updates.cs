@@ -52,7 +52,7 @@ namespace RENNETRO
                 }
                 catch
                 {
-                return (44);
+                return (my_Constants.FEHLER_run_powershell);
                 }
          
 

@@ -35,7 +35,7 @@ namespace RENNETRO
             if (args == null || args.Length == 0)
             {
                 string[] leere_args = new string[1];
-                Environment.ExitCode = Oeffne_FehlerFenster(Anzahl_argumente, leere_args, "Anzahl Argumente = 0. Dieses Programm muss mit Argumenten aufgerufen werden.", 37);
+                Environment.ExitCode = Oeffne_FehlerFenster(Anzahl_argumente, leere_args, "Anzahl Argumente = 0. Dieses Programm muss mit Argumenten aufgerufen werden.", my_Constants.FEHLER_no_argument);
                 return (Environment.ExitCode);
             }
 
@@ -70,7 +70,7 @@ namespace RENNETRO
                     Environment.ExitCode = Versionsnummer_lesen();
                     break;
                 case "6":
-                    Environment.ExitCode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Shell Type 6 wird von diesem Programm nicht unterstützt.", 38);
+                    Environment.ExitCode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Shell Type 6 wird von diesem Programm nicht unterstützt.", my_Constants.FEHLER_Shell_Type_not_suported);
                     break;
                 case "7":
                     Environment.ExitCode = Enable_office_updates();
@@ -80,7 +80,7 @@ namespace RENNETRO
                     Environment.ExitCode = Execute_updates(shell_type, Anzahl_argumente, shell_type_info, args);
                     break;
                 default:
-                    Environment.ExitCode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Argument 1 (Shell Type) falsch.", 38);
+                    Environment.ExitCode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Argument 1 (Shell Type) falsch.", my_Constants.FEHLER_Shell_Type_not_suported);
                     break;
             }
 
@@ -112,14 +112,14 @@ namespace RENNETRO
                     // without showing the error window.
                     if (Anzahl_Teilstrings_Type_update != 1)
                     {
-                        retcode = 27;
+                        retcode = my_Constants.FEHLER_wrong_anzahl_Teilstrings_Type;
                     }
                     else
                     {
                         Anzahl_Teilstrings_Update_Name = int.Parse(args[3]);
                         if (Anzahl_Teilstrings_Type_update + Anzahl_Teilstrings_Update_Name + 4 != Anzahl_argumente)
                         {
-                            retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(4).", 1);
+                            retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(4).", my_Constants.FEHLER_wrong_anzahl_arguments);
                         }
                         else
                         {
@@ -128,7 +128,7 @@ namespace RENNETRO
                             Aggregate[2] = args[2];
                             Aggregate[3] = Anzahl_Teilstrings_Update_Name.ToString();
                             retcode = Mache_String_aus_Teilstrings(Anzahl_argumente, Anzahl_Teilstrings_Update_Name, 4, args, teilstring);
-                            if (retcode == 0)
+                            if (retcode == my_Constants.FEHLER_no)
                             {
                                 Aggregate[4] = teilstring[0];
                             }
@@ -142,25 +142,25 @@ namespace RENNETRO
                 catch (FormatException)
                 {
                     Console.WriteLine("Unable to parse a part count");
-                    return (39);
+                    return (my_Constants.FEHLER_parse_input_argument);
                 }
                 catch (IndexOutOfRangeException)
                 {
                     // A part count that points past the last argument means that the argument
                     // count is wrong.
-                    retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(4).", 1);
+                    retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(4).", my_Constants.FEHLER_wrong_anzahl_arguments);
                 }
             }
             else
             {
-                retcode = 0;
+                retcode = my_Constants.FEHLER_no;
                 for (int pos = 0; pos < Anzahl_default_argumente; pos++)
                 {
                     Aggregate[pos] = args[pos];
                 }
             }
 
-            if (retcode == 0)
+            if (retcode == my_Constants.FEHLER_no)
             {
                 // Application.Run blocks until the window closes.
                 Application.Run(new Form_Updates()
@@ -222,31 +222,31 @@ namespace RENNETRO
                     // would be shifted into the next field.
                     if (Anzahl_Teilstrings_Ziel_Pfad + Anzahl_Teilstrings_von_Pfad + Anzahl_Teilstrings_Registry_Key_name + Anzahl_Teilstrings_subordner + 7 != Anzahl_argumente)
                     {
-                        retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(3).", 1);
+                        retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(3).", my_Constants.FEHLER_wrong_anzahl_arguments);
                     }
                     else
                     {
                         Aggregate[0] = args[0];
                         Aggregate[1] = args[1];
                         retcode = Mache_String_aus_Teilstrings(Anzahl_argumente, Anzahl_Teilstrings_Ziel_Pfad, 2, args, teilstring);
-                        if (retcode == 0)
+                        if (retcode == my_Constants.FEHLER_no)
                         {
                             Aggregate[2] = teilstring[0];
                             Aggregate[3] = Anzahl_Teilstrings_von_Pfad.ToString();
                             retcode = Mache_String_aus_Teilstrings(Anzahl_argumente, Anzahl_Teilstrings_von_Pfad, pos_von_Pfad, args, teilstring);
-                            if (retcode == 0)
+                            if (retcode == my_Constants.FEHLER_no)
                             {
                                 Aggregate[4] = teilstring[0];
                                 Aggregate[5] = args[pos_Dateiname];
                                 Aggregate[6] = Anzahl_Teilstrings_Registry_Key_name.ToString();
                                 retcode = Mache_String_aus_Teilstrings(Anzahl_argumente, Anzahl_Teilstrings_Registry_Key_name, pos_Anzahl_Key_name + 1, args, teilstring);
-                                if (retcode == 0)
+                                if (retcode == my_Constants.FEHLER_no)
                                 {
                                     Aggregate[7] = teilstring[0];
                                     Aggregate[8] = args[pos_Hauptordner];
                                     Aggregate[9] = Anzahl_Teilstrings_subordner.ToString();
                                     retcode = Mache_String_aus_Teilstrings(Anzahl_argumente, Anzahl_Teilstrings_subordner, pos_subordner, args, teilstring);
-                                    if (retcode == 0)
+                                    if (retcode == my_Constants.FEHLER_no)
                                     {
                                         Aggregate[10] = teilstring[0];
                                     }
@@ -258,27 +258,27 @@ namespace RENNETRO
                 catch (FormatException)
                 {
                     Console.WriteLine("Unable to parse a part count");
-                    return (39);
+                    return (my_Constants.FEHLER_parse_input_argument);
                 }
                 catch (IndexOutOfRangeException)
                 {
                     // A part count that points past the last argument means that the argument
                     // count is wrong.
-                    retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(3).", 1);
+                    retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(3).", my_Constants.FEHLER_wrong_anzahl_arguments);
                 }
             }
             else
             {
                 // With the default 11 arguments, every part count is 1 and the arguments are used
                 // as they come.
-                retcode = 0;
+                retcode = my_Constants.FEHLER_no;
                 for (int pos = 0; pos < Anzahl_default_argumente; pos++)
                 {
                     Aggregate[pos] = args[pos];
                 }
             }
 
-            if (retcode == 0)
+            if (retcode == my_Constants.FEHLER_no)
             {
                 Application.Run(new Form_Schriftart_kopieren_und_registrieren()
                 {
@@ -351,14 +351,14 @@ namespace RENNETRO
 
                         if (erwartete_Anzahl != Anzahl_argumente)
                         {
-                            retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(1).", 1);
+                            retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(1).", my_Constants.FEHLER_wrong_anzahl_arguments);
                         }
                         else
                         {
                             Aggregate[0] = args[0];
                             Aggregate[1] = args[1];
                             retcode = Mache_String_aus_Teilstrings(Anzahl_argumente, Anzahl_Teilstrings_subordner, 2, args, teilstring);
-                            if (retcode == 0)
+                            if (retcode == my_Constants.FEHLER_no)
                             {
                                 Aggregate[2] = teilstring[0];
                                 if (only_folder)
@@ -371,7 +371,7 @@ namespace RENNETRO
                                 {
                                     Aggregate[3] = Anzahl_Teilstrings_Key_value.ToString();
                                     retcode = Mache_String_aus_Teilstrings(Anzahl_argumente, Anzahl_Teilstrings_Key_value, pos_Anzahl_Key_value + 1, args, teilstring);
-                                    if (retcode == 0)
+                                    if (retcode == my_Constants.FEHLER_no)
                                     {
                                         Aggregate[4] = teilstring[0];
                                         int pos_Hauptordner = Anzahl_Teilstrings_subordner + Anzahl_Teilstrings_Key_value + 3;
@@ -388,29 +388,29 @@ namespace RENNETRO
                         // A count that is not a number is reported only on the console, not in a
                         // window, and the exit code is 39.
                         Console.WriteLine("Unable to parse '" + args[pos_Anzahl_Key_value] + "'");
-                        return (39);
+                        return (my_Constants.FEHLER_parse_input_argument);
                     }
                 }
                 catch (FormatException)
                 {
                     Console.WriteLine("Unable to parse '" + args[1] + "'");
-                    return (39);
+                    return (my_Constants.FEHLER_parse_input_argument);
                 }
                 catch (IndexOutOfRangeException)
                 {
-                    retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(1).", 1);
+                    retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(1).", my_Constants.FEHLER_wrong_anzahl_arguments);
                 }
             }
             else
             {
-                retcode = 0;
+                retcode = my_Constants.FEHLER_no;
                 for (int pos = 0; pos < Anzahl_default_argumente; pos++)
                 {
                     Aggregate[pos] = args[pos];
                 }
             }
 
-            if (retcode == 0)
+            if (retcode == my_Constants.FEHLER_no)
             {
                 Form_Erzeuge_Registryeintrag registry_fenster = new Form_Erzeuge_Registryeintrag()
                 {
@@ -473,19 +473,19 @@ namespace RENNETRO
                         Anzahl_Teilstrings_Vonpfad = int.Parse(args[pos_Anzahl_Vonpfad]);
                         if (Anzahl_Teilstrings_Zielpfad + Anzahl_Teilstrings_Vonpfad + 4 != Anzahl_argumente)
                         {
-                            retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(2).", 1);
+                            retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(2).", my_Constants.FEHLER_wrong_anzahl_arguments);
                         }
                         else
                         {
                             Aggregate[0] = args[0];
                             Aggregate[1] = args[1];
                             retcode = Mache_String_aus_Teilstrings(Anzahl_argumente, Anzahl_Teilstrings_Zielpfad, 2, args, teilstring);
-                            if (retcode == 0)
+                            if (retcode == my_Constants.FEHLER_no)
                             {
                                 Aggregate[2] = teilstring[0];
                                 Aggregate[3] = Anzahl_Teilstrings_Vonpfad.ToString();
                                 retcode = Mache_String_aus_Teilstrings(Anzahl_argumente, Anzahl_Teilstrings_Vonpfad, pos_Anzahl_Vonpfad + 1, args, teilstring);
-                                if (retcode == 0)
+                                if (retcode == my_Constants.FEHLER_no)
                                 {
                                     Aggregate[4] = teilstring[0];
                                     // This is the index just past the source parts: Z + V + 3.
@@ -498,29 +498,29 @@ namespace RENNETRO
                     catch (FormatException)
                     {
                         Console.WriteLine("Unable to parse '" + args[pos_Anzahl_Vonpfad] + "'");
-                        return (39);
+                        return (my_Constants.FEHLER_parse_input_argument);
                     }
                 }
                 catch (FormatException)
                 {
                     Console.WriteLine("Unable to parse '" + args[1] + "'");
-                    return (39);
+                    return (my_Constants.FEHLER_parse_input_argument);
                 }
                 catch (IndexOutOfRangeException)
                 {
-                    retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(2).", 1);
+                    retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Anzahl Argumente falsch(2).", my_Constants.FEHLER_wrong_anzahl_arguments);
                 }
             }
             else
             {
-                retcode = 0;
+                retcode = my_Constants.FEHLER_no;
                 for (int pos = 0; pos < 6; pos++)
                 {
                     Aggregate[pos] = args[pos];
                 }
             }
 
-            if (retcode == 0)
+            if (retcode == my_Constants.FEHLER_no)
             {
                 Application.Run(new Form_Copy_Datei()
                 {
@@ -546,7 +546,7 @@ namespace RENNETRO
         private static int Oeffne_FehlerFenster(int Anzahl_argumente, string[] args, string Meldestring, int Fehlercode)
         {
             int retcode = -1;
-            if (Fehlercode != 0)
+            if (Fehlercode != my_Constants.FEHLER_no)
             {
                 retcode = Fehlercode;
             }
@@ -596,7 +596,7 @@ namespace RENNETRO
         private static int Mache_String_aus_Teilstrings(int Anzahl_argumente, int Anzahl_Teilstrings, int pos_erster_Teilstring, string[] args, string[] returnstring)
         {
             string zusammengesetzt;
-            int retcode = 0;
+            int retcode = my_Constants.FEHLER_no;
 
             if (Anzahl_Teilstrings >= 1 && Anzahl_Teilstrings <= 10)
             {
@@ -609,7 +609,7 @@ namespace RENNETRO
             else
             {
                 zusammengesetzt = " ";
-                retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Zu viele Teilstrings.", 22);
+                retcode = Oeffne_FehlerFenster(Anzahl_argumente, args, "Zu viele Teilstrings.", my_Constants.FEHLER_wrong_anzahl_Teilstrings);
             }
 
             // The result is passed back through the first element of a one-element array.
