@@ -13,14 +13,12 @@ namespace RENNETRO
         private static int Versionsnummer_lesen()
         {
 
-            int Zahl_aus_dem_ersten_Punkt = -1;
-            int Zahl_aus_dem_zweiten_Punkt = -1;
-            int Zahl_aus_dem_dritten_Punkt = -1;
+            int pos_erster_Punkt = -1;
+            int pos_zweiter_Punkt = -1;
+            int pos_dritter_Punkt = -1;
             string hstr_Versionsnummer = "0";
             string hstr_Release = "0";
             string hstr_Update_Nr = "0";
-
-            int retkey;
 
             String tmpVersion = System.Diagnostics.FileVersionInfo.GetVersionInfo(System.Reflection.Assembly.GetExecutingAssembly().Location).FileVersion;
 
@@ -31,37 +29,37 @@ namespace RENNETRO
             {
 
 
-                Zahl_aus_dem_ersten_Punkt = tmpVersion.IndexOf(@".");
-                if (Zahl_aus_dem_ersten_Punkt >= 0)
+                pos_erster_Punkt = tmpVersion.IndexOf(@".");
+                if (pos_erster_Punkt >= 0)
                 {
                     //Teil 2 finden : 
-                    Zahl_aus_dem_zweiten_Punkt = tmpVersion.IndexOf(@".", Zahl_aus_dem_ersten_Punkt + 1);
-                    if (Zahl_aus_dem_zweiten_Punkt >= 0)
+                    pos_zweiter_Punkt = tmpVersion.IndexOf(@".", pos_erster_Punkt + 1);
+                    if (pos_zweiter_Punkt >= 0)
                     {
                         //Teil 3 finden
-                        Zahl_aus_dem_dritten_Punkt = tmpVersion.IndexOf(@".", Zahl_aus_dem_zweiten_Punkt + 1);
+                        pos_dritter_Punkt = tmpVersion.IndexOf(@".", pos_zweiter_Punkt + 1);
                     }
                 }
-                if (Zahl_aus_dem_ersten_Punkt >= 0)
+                if (pos_erster_Punkt >= 0)
                 {
-                    hstr_Versionsnummer = tmpVersion.Substring(0, Zahl_aus_dem_ersten_Punkt);
-                    if (Zahl_aus_dem_zweiten_Punkt >= 0)
+                    hstr_Versionsnummer = tmpVersion.Substring(0, pos_erster_Punkt);
+                    if (pos_zweiter_Punkt >= 0)
                     {
-                        hstr_Release = tmpVersion.Substring(Zahl_aus_dem_ersten_Punkt + 1, Zahl_aus_dem_zweiten_Punkt - Zahl_aus_dem_ersten_Punkt - 1);
-                        if (Zahl_aus_dem_dritten_Punkt >= 0)
+                        hstr_Release = tmpVersion.Substring(pos_erster_Punkt + 1, pos_zweiter_Punkt - pos_erster_Punkt - 1);
+                        if (pos_dritter_Punkt >= 0)
                         {
 
-                            hstr_Update_Nr = tmpVersion.Substring(Zahl_aus_dem_zweiten_Punkt + 1, Zahl_aus_dem_dritten_Punkt - Zahl_aus_dem_zweiten_Punkt - 1);
+                            hstr_Update_Nr = tmpVersion.Substring(pos_zweiter_Punkt + 1, pos_dritter_Punkt - pos_zweiter_Punkt - 1);
                         }
                         else
                         {
 
-                            hstr_Update_Nr = tmpVersion.Substring(Zahl_aus_dem_zweiten_Punkt + 1, tmpVersion.Length - (Zahl_aus_dem_zweiten_Punkt + 1));
+                            hstr_Update_Nr = tmpVersion.Substring(pos_zweiter_Punkt + 1, tmpVersion.Length - (pos_zweiter_Punkt + 1));
                         }
                     }
                     else
                     {
-                        hstr_Release = tmpVersion.Substring(Zahl_aus_dem_ersten_Punkt + 1, tmpVersion.Length - (Zahl_aus_dem_ersten_Punkt + 1));
+                        hstr_Release = tmpVersion.Substring(pos_erster_Punkt + 1, tmpVersion.Length - (pos_erster_Punkt + 1));
 
                     }
                 }
@@ -76,9 +74,7 @@ namespace RENNETRO
             int hi_release = int.Parse(hstr_Versionsnummer);
             int rel = int.Parse(hstr_Release);
             int up = int.Parse(hstr_Update_Nr);
-            retkey = (hi_release * 100 + rel * 10 + up);
-
-            return (retkey);
+            return (hi_release * 100 + rel * 10 + up);
         }
 
     }
